@@ -79,6 +79,8 @@ namespace JalbeVia
             this.InitializeComponent();
             this.frm_main = (main)par_form;
             this.FormBorderStyle = FormBorderStyle.None;
+            // Without Manual the first show moves the form to the default location.
+            this.StartPosition = FormStartPosition.Manual;
             this.Bounds = Screen.FromControl(this).Bounds;
             this.TopMost = true;
             this.in_scr_height = this.Height;
@@ -372,9 +374,9 @@ namespace JalbeVia
             {
                 this.st_stopcode_enter = this.st_stopcode_enter.Substring(1);
             }
-            // A second, fixed code is kept in its own 9-character buffer and compared
-            // case-sensitively.
-            while (this.st_stopcode_master.Length > 9)
+            // A second, fixed code is kept in its own 8-character buffer, as long as the code, and
+            // compared case-sensitively.
+            while (this.st_stopcode_master.Length > 8)
             {
                 this.st_stopcode_master = this.st_stopcode_master.Substring(1);
             }

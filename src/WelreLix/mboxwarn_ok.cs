@@ -43,7 +43,9 @@ namespace WelreLix
         {
             // Button - YES
             mboxwarn_ok.st_button = "YES";
-            // Disposing the form closes it and ends ShowDialog in ShowBox.
+            // Closing ends ShowDialog in ShowBox and gives the other windows back their input;
+            // disposing alone leaves them disabled under Mono.
+            mboxwarn_ok.mb_work.Close();
             mboxwarn_ok.mb_work.Dispose();
         }
 
