@@ -165,8 +165,11 @@ namespace JalbeVia
             // Centred horizontally on the whole screen. Vertically it is centred inside the
             // picture band, which starts one margin from the top.
             this.pbx_gallery.Location = new Point(((this.in_scr_width - this.pbx_gallery.Width) / 2), (((this.in_pic_height - this.pbx_gallery.Height) / 2) + this.in_scr_margin_y));
-            // The bitmap is resampled to the fitted size because CenterImage mode never scales.
+            // The bitmap is resampled to the fitted size because CenterImage mode never scales. The
+            // one it replaces is a copy of its own and is released.
+            Image im_last = this.pbx_gallery.Image;
             this.pbx_gallery.Image = new Bitmap(this.frm_main.li_images[this.in_image_nummer], this.si_image.Width, this.si_image.Height);
+            im_last.Dispose();
         }
 
         public string fn_date(DateTime par_datetime)
@@ -275,12 +278,15 @@ namespace JalbeVia
             int pt_height = size3.Height;
             int in_surface = in_date_width + in_time_width + pt_height;
             Size size4, size5, size6;
+            Font ft_last;
             while (in_surface < this.in_are_width)
             {
                 in_font_size += 1f;
+                ft_last = ft_work;
                 ft_work = new Font("Arial", in_font_size);
                 l1.Font = ft_work;
                 l2.Font = ft_work;
+                ft_last.Dispose();
                 size4 = TextRenderer.MeasureText(l1.Text, ft_work);
                 in_date_width = size4.Width;
                 size5 = TextRenderer.MeasureText(l2.Text, ft_work);
@@ -291,9 +297,11 @@ namespace JalbeVia
             }
             // The last size tried reached the area width, so one point smaller is the largest size
             // that stays below it.
+            ft_last = ft_work;
             ft_work = new Font("Arial", in_font_size - 1f);
             l1.Font = ft_work;
             l2.Font = ft_work;
+            ft_last.Dispose();
             this.lbl_date.Font = ft_work;
             this.lbl_time.Font = ft_work;
             size4 = TextRenderer.MeasureText(l1.Text, ft_work);

@@ -17,6 +17,13 @@ namespace WelreLix
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                foreach (System.IO.FileSystemWatcher fsw in li_filesystemwatchers)
+                {
+                    fsw.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 

@@ -77,6 +77,9 @@ namespace WelreLix {
 			mb_work.st_text = par_text;
 			mb_work.tbx_path.Text = par_path;
 			mb_work.ShowDialog();
+			// The close box only hides a modal form, so it is released here; OK and Cancel have
+			// released it already.
+			mb_work.Dispose();
 			return st_returnmsg;
 		}
 
@@ -490,6 +493,7 @@ namespace WelreLix {
 				// Watcher paths end in a backslash, for example "D:\" becomes "D:", to match the
 				// stored drive name.
 				if (par_drive.ToUpper() == li_filesystemwatchers[i].Path.Replace("\\", "").ToUpper()) {
+					li_filesystemwatchers[i].Dispose();
 					li_filesystemwatchers.RemoveAt(i);
 				}
 			}

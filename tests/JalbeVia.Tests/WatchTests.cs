@@ -26,9 +26,12 @@ namespace JalbeVia.Tests
                 int[] shown = { 2, 0, 1, 2, 1 };
                 for (int i = 0; i < keys.Length; i++)
                 {
+                    Image before = Field<PictureBox>(w, "pbx_gallery").Image;
                     Call(w, "Form2_KeyDown", w, new KeyEventArgs(keys[i]));
                     Assert.Equal(shown[i], w.in_image_nummer);
                     Assert.Equal(w.fn_size(frm.li_images[shown[i]]), Field<PictureBox>(w, "pbx_gallery").Size);
+                    // The picture shown before is released: a disposed bitmap has no width.
+                    Assert.Throws<ArgumentException>(() => before.Width);
                 }
             }
         }
