@@ -100,6 +100,11 @@ namespace JalbeVia
             this._control.time_resume = this.dtp_time_resume.Value;
             this._control.resumekey = this.chk_resumekey.Checked;
             this._control.resumesec = this.nud_resumesec.Value;
+            // The pictures of an earlier start are released before the folder is read again.
+            foreach (Image im_old in this.li_images)
+            {
+                im_old.Dispose();
+            }
             this.li_images = new List<Image>();
             string[] st_files = Directory.GetFiles(st_folder);
             Array.Sort(st_files);
