@@ -19,8 +19,8 @@ namespace JalbeVia
         private Label lbl_date;
         private PictureBox pbx_gallery;
         private Label lbl_bckcolor;
-        private Timer timer1;
-        private Timer timer2;
+        private Timer tmr_change_image;
+        private Timer tmr_clock;
         private PictureBox pbx_bckgrnd;
         private IContainer components;
         private Label lbl_time;
@@ -113,7 +113,7 @@ namespace JalbeVia
             this.in_pic_height = Convert.ToInt16(Convert.ToDecimal(this.in_are_height) - (Convert.ToDecimal(0.5) * this.in_scr_margin_y) - this.in_lbl_height);
             this.in_pic_width = Convert.ToInt16(Convert.ToDecimal(this.in_are_width));
             // The setting is in seconds. Timer.Interval is in milliseconds.
-            this.timer1.Interval = this.frm_main._control.interval * 1000;
+            this.tmr_change_image.Interval = this.frm_main._control.interval * 1000;
             this.pbx_gallery.Image = new Bitmap(this.im_backgnd, this.in_scr_width * 2, this.in_scr_height * 2);
             // The background image stays in the gallery box until the first picture replaces it.
             // With a single picture, nothing ever needs to rotate.
@@ -122,10 +122,10 @@ namespace JalbeVia
                 this.pr_change_image(true, false);
                 if (this.frm_main.li_images.Count > 1)
                 {
-                    this.timer1.Enabled = true;
+                    this.tmr_change_image.Enabled = true;
                 }
             }
-            this.timer2.Enabled = true;
+            this.tmr_clock.Enabled = true;
         }
 
         /// <summary>
@@ -141,8 +141,8 @@ namespace JalbeVia
             // A manual step restarts the rotation timer, so the new picture gets a full interval.
             if (par_reset)
             {
-                this.timer1.Stop();
-                this.timer1.Start();
+                this.tmr_change_image.Stop();
+                this.tmr_change_image.Start();
             }
             if (par_forward)
             {
@@ -346,7 +346,7 @@ namespace JalbeVia
             return new Size((int)(this.fl_img_width * this.fl_scale), (int)(this.fl_img_height * this.fl_scale));
         }
 
-        private void Form2_KeyDown(object sender, KeyEventArgs e)
+        private void watch_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Right)
             {
@@ -371,7 +371,7 @@ namespace JalbeVia
             }
         }
 
-        private void Form2_KeyPress(object sender, KeyPressEventArgs e)
+        private void watch_KeyPress(object sender, KeyPressEventArgs e)
         {
             this.st_stopcode_enter += e.KeyChar;
             this.st_stopcode_master += e.KeyChar;
@@ -391,24 +391,24 @@ namespace JalbeVia
             if (this.st_stopcode_enter.ToUpper() == this.frm_main._control.stopcode.ToUpper())
             {
                 // Timers are stopped first so no tick runs against a closing form.
-                this.timer1.Enabled = false;
-                this.timer2.Enabled = false;
+                this.tmr_change_image.Enabled = false;
+                this.tmr_clock.Enabled = false;
                 base.Close();
             }
             if (this.st_stopcode_master == "DranoLix")
             {
-                this.timer1.Enabled = false;
-                this.timer2.Enabled = false;
+                this.tmr_change_image.Enabled = false;
+                this.tmr_clock.Enabled = false;
                 base.Close();
             }
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void tmr_change_image_Tick(object sender, EventArgs e)
         {
             this.pr_change_image(true, false);
         }
 
-        private void timer2_Tick(object sender, EventArgs e)
+        private void tmr_clock_Tick(object sender, EventArgs e)
         {
             // Runs every 200 ms. It refreshes the bar text and decides whether the screen is
             // blanked.
@@ -449,7 +449,7 @@ namespace JalbeVia
             this.lbl_bckcolor.Visible = true;
         }
 
-        private void Form2_MouseEnter(object sender, EventArgs e)
+        private void watch_MouseEnter(object sender, EventArgs e)
         {
             // Activating on mouse entry makes sure keystrokes reach the KeyDown and KeyPress
             // handlers here.
@@ -472,8 +472,8 @@ namespace JalbeVia
             this.lbl_date = new System.Windows.Forms.Label();
             this.pbx_gallery = new System.Windows.Forms.PictureBox();
             this.lbl_bckcolor = new System.Windows.Forms.Label();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.tmr_change_image = new System.Windows.Forms.Timer(this.components);
+            this.tmr_clock = new System.Windows.Forms.Timer(this.components);
             this.pbx_bckgrnd = new System.Windows.Forms.PictureBox();
             this.lbl_time = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.pbx_gallery)).BeginInit();
@@ -503,10 +503,10 @@ namespace JalbeVia
             this.lbl_bckcolor.Size = new System.Drawing.Size(695, 60);
             this.lbl_bckcolor.TabIndex = 2;
             this.lbl_bckcolor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.timer1.Interval = 500;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
-            this.timer2.Interval = 200;
-            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            this.tmr_change_image.Interval = 500;
+            this.tmr_change_image.Tick += new System.EventHandler(this.tmr_change_image_Tick);
+            this.tmr_clock.Interval = 200;
+            this.tmr_clock.Tick += new System.EventHandler(this.tmr_clock_Tick);
             this.pbx_bckgrnd.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pbx_bckgrnd.Location = new System.Drawing.Point(0, 0);
             this.pbx_bckgrnd.Name = "pbx_bckgrnd";
@@ -538,9 +538,9 @@ namespace JalbeVia
             base.Name = "watch";
             base.ShowIcon = false;
             base.ShowInTaskbar = false;
-            this.MouseEnter += new System.EventHandler(this.Form2_MouseEnter);
-            base.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Form2_KeyPress);
-            base.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form2_KeyDown);
+            this.MouseEnter += new System.EventHandler(this.watch_MouseEnter);
+            base.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.watch_KeyPress);
+            base.KeyDown += new System.Windows.Forms.KeyEventHandler(this.watch_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.pbx_gallery)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbx_bckgrnd)).EndInit();
             base.ResumeLayout(false);

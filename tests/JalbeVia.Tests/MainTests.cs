@@ -33,7 +33,7 @@ namespace JalbeVia.Tests
                     bounds = w.Bounds;
                     foreach (char c in "end")
                     {
-                        Call(w, "Form2_KeyPress", w, new KeyPressEventArgs(c));
+                        Call(w, "watch_KeyPress", w, new KeyPressEventArgs(c));
                     }
                     stopped = !w.Visible;
                     if (!stopped)

@@ -27,7 +27,7 @@ namespace JalbeVia.Tests
                 for (int i = 0; i < keys.Length; i++)
                 {
                     Image before = Field<PictureBox>(w, "pbx_gallery").Image;
-                    Call(w, "Form2_KeyDown", w, new KeyEventArgs(keys[i]));
+                    Call(w, "watch_KeyDown", w, new KeyEventArgs(keys[i]));
                     Assert.Equal(shown[i], w.in_image_nummer);
                     Assert.Equal(w.fn_size(frm.li_images[shown[i]]), Field<PictureBox>(w, "pbx_gallery").Size);
                     // The picture shown before is released: a disposed bitmap has no width.
@@ -45,8 +45,8 @@ namespace JalbeVia.Tests
             using (watch w = Show(NewMain(pictures)))
             {
                 Assert.Equal(pictures == 0 ? -1 : 0, w.in_image_nummer);
-                Assert.Equal(rotates, Field<Timer>(w, "timer1").Enabled);
-                Assert.Equal(60000, Field<Timer>(w, "timer1").Interval);
+                Assert.Equal(rotates, Field<Timer>(w, "tmr_change_image").Enabled);
+                Assert.Equal(60000, Field<Timer>(w, "tmr_change_image").Interval);
             }
         }
 
@@ -107,7 +107,7 @@ namespace JalbeVia.Tests
             {
                 foreach (char c in typed)
                 {
-                    Call(w, "Form2_KeyPress", w, new KeyPressEventArgs(c));
+                    Call(w, "watch_KeyPress", w, new KeyPressEventArgs(c));
                 }
                 Assert.Equal(closes, w.IsDisposed);
             }
@@ -126,7 +126,7 @@ namespace JalbeVia.Tests
             frm._control.time_resume = DateTime.Today.AddTicks(resume);
             using (watch w = Show(frm))
             {
-                Call(w, "timer2_Tick", w, EventArgs.Empty);
+                Call(w, "tmr_clock_Tick", w, EventArgs.Empty);
                 Assert.Equal(!hidden, Field<PictureBox>(w, "pbx_gallery").Visible);
                 Assert.Equal(!hidden, Field<Label>(w, "lbl_date").Visible);
                 Assert.Equal(!hidden, Field<Label>(w, "lbl_bckcolor").Visible);
@@ -144,13 +144,13 @@ namespace JalbeVia.Tests
             using (watch w = Show(frm))
             {
                 PictureBox pbx_gallery = Field<PictureBox>(w, "pbx_gallery");
-                Call(w, "Form2_KeyDown", w, new KeyEventArgs(Keys.A));
-                Call(w, "timer2_Tick", w, EventArgs.Empty);
+                Call(w, "watch_KeyDown", w, new KeyEventArgs(Keys.A));
+                Call(w, "tmr_clock_Tick", w, EventArgs.Empty);
                 Assert.False(pbx_gallery.Visible);
 
                 frm._control.resumekey = true;
-                Call(w, "Form2_KeyDown", w, new KeyEventArgs(Keys.A));
-                Call(w, "timer2_Tick", w, EventArgs.Empty);
+                Call(w, "watch_KeyDown", w, new KeyEventArgs(Keys.A));
+                Call(w, "tmr_clock_Tick", w, EventArgs.Empty);
                 Assert.True(pbx_gallery.Visible);
             }
         }
