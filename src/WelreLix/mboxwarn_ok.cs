@@ -14,7 +14,7 @@ namespace WelreLix
         private static mboxwarn_ok mb_work;
         private static string st_button;
         private IContainer components;
-        private PictureBox pictureBox1;
+        private PictureBox pbx_warning;
         private Button btn_ok;
         private Label lbl_message;
 
@@ -61,17 +61,17 @@ namespace WelreLix
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(mboxwarn_ok));
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pbx_warning = new System.Windows.Forms.PictureBox();
             this.btn_ok = new System.Windows.Forms.Button();
             this.lbl_message = new System.Windows.Forms.Label();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbx_warning)).BeginInit();
             base.SuspendLayout();
-            this.pictureBox1.Image = (Image)resources.GetObject("pictureBox1.Image");
-            this.pictureBox1.Location = new System.Drawing.Point(12, 20);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(53, 53);
-            this.pictureBox1.TabIndex = 4;
-            this.pictureBox1.TabStop = false;
+            this.pbx_warning.Image = (Image)resources.GetObject("pbx_warning.Image");
+            this.pbx_warning.Location = new System.Drawing.Point(12, 20);
+            this.pbx_warning.Name = "pbx_warning";
+            this.pbx_warning.Size = new System.Drawing.Size(53, 53);
+            this.pbx_warning.TabIndex = 4;
+            this.pbx_warning.TabStop = false;
             this.btn_ok.Image = (Image)resources.GetObject("btn_ok.Image");
             this.btn_ok.Location = new System.Drawing.Point(124, 97);
             this.btn_ok.Name = "btn_ok";
@@ -91,13 +91,13 @@ namespace WelreLix
             base.ControlBox = false;
             base.Controls.Add(this.lbl_message);
             base.Controls.Add(this.btn_ok);
-            base.Controls.Add(this.pictureBox1);
+            base.Controls.Add(this.pbx_warning);
             base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             base.Name = "mboxwarn_ok";
             base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "mboxwarn_ok";
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbx_warning)).EndInit();
             base.ResumeLayout(false);
         }
     }
