@@ -187,7 +187,6 @@ namespace JalbeVia
 
         public string fn_time(DateTime par_datetime)
         {
-            string result;
             // 1 forces the 12-hour culture and 2 the 24-hour culture. Any other value uses the
             // current culture. "t" omits seconds and "T" includes them.
             if (this.frm_main._control.system_12_24 == 1)
@@ -197,7 +196,7 @@ namespace JalbeVia
                 {
                     st_time = par_datetime.ToString("T", this.frm_main.ci_12_hrs);
                 }
-                result = st_time;
+                return st_time;
             }
             else
             {
@@ -208,7 +207,7 @@ namespace JalbeVia
                     {
                         st_time = par_datetime.ToString("T", this.frm_main.ci_24_hrs);
                     }
-                    result = st_time;
+                    return st_time;
                 }
                 else
                 {
@@ -217,10 +216,9 @@ namespace JalbeVia
                     {
                         st_time = par_datetime.ToString("T", this.frm_main.ci_current);
                     }
-                    result = st_time;
+                    return st_time;
                 }
             }
-            return result;
         }
 
         /// <summary>
@@ -230,8 +228,8 @@ namespace JalbeVia
         /// </summary>
         public int fn_set_font()
         {
-            float in_font_size = 1f;
-            Font ft_work = new Font("Arial", in_font_size);
+            float fl_font_size = 1f;
+            Font ft_work = new Font("Arial", fl_font_size);
             Graphics gr_work = this.CreateGraphics();
             DateTime dt_date;
             float fl_date_width = 0;
@@ -266,56 +264,45 @@ namespace JalbeVia
                 }
                 dt_date = dt_date.AddDays(1);
             }
-            Label l1 = new Label();
-            Label l2 = new Label();
-            l1.Text = st_date_work;
-            l2.Text = st_time_work;
-            Size size = TextRenderer.MeasureText(l1.Text, ft_work);
-            int in_date_width = size.Width;
-            Size size2 = TextRenderer.MeasureText(l2.Text, ft_work);
-            int in_time_width = size2.Width;
-            Size size3 = TextRenderer.MeasureText(l2.Text, ft_work);
-            int pt_height = size3.Height;
+            Label lbl_date_work = new Label();
+            Label lbl_time_work = new Label();
+            lbl_date_work.Text = st_date_work;
+            lbl_time_work.Text = st_time_work;
+            int in_date_width = TextRenderer.MeasureText(lbl_date_work.Text, ft_work).Width;
+            int in_time_width = TextRenderer.MeasureText(lbl_time_work.Text, ft_work).Width;
+            int pt_height = TextRenderer.MeasureText(lbl_time_work.Text, ft_work).Height;
             int in_surface = in_date_width + in_time_width + pt_height;
-            Size size4, size5, size6;
             Font ft_last;
             while (in_surface < this.in_are_width)
             {
-                in_font_size += 1f;
+                fl_font_size += 1f;
                 ft_last = ft_work;
-                ft_work = new Font("Arial", in_font_size);
-                l1.Font = ft_work;
-                l2.Font = ft_work;
+                ft_work = new Font("Arial", fl_font_size);
+                lbl_date_work.Font = ft_work;
+                lbl_time_work.Font = ft_work;
                 ft_last.Dispose();
-                size4 = TextRenderer.MeasureText(l1.Text, ft_work);
-                in_date_width = size4.Width;
-                size5 = TextRenderer.MeasureText(l2.Text, ft_work);
-                in_time_width = size5.Width;
-                size6 = TextRenderer.MeasureText(l2.Text, ft_work);
-                pt_height = size6.Height;
+                in_date_width = TextRenderer.MeasureText(lbl_date_work.Text, ft_work).Width;
+                in_time_width = TextRenderer.MeasureText(lbl_time_work.Text, ft_work).Width;
+                pt_height = TextRenderer.MeasureText(lbl_time_work.Text, ft_work).Height;
                 in_surface = in_date_width + in_time_width + pt_height;
             }
             // The last size tried reached the area width, so one point smaller is the largest size
             // that stays below it.
             ft_last = ft_work;
-            ft_work = new Font("Arial", in_font_size - 1f);
-            l1.Font = ft_work;
-            l2.Font = ft_work;
+            ft_work = new Font("Arial", fl_font_size - 1f);
+            lbl_date_work.Font = ft_work;
+            lbl_time_work.Font = ft_work;
             ft_last.Dispose();
             this.lbl_date.Font = ft_work;
             this.lbl_time.Font = ft_work;
-            size4 = TextRenderer.MeasureText(l1.Text, ft_work);
-            in_date_width = size4.Width;
-            size5 = TextRenderer.MeasureText(l2.Text, ft_work);
-            in_time_width = size5.Width;
-            pt_height = TextRenderer.MeasureText(l2.Text, ft_work).Height;
+            in_date_width = TextRenderer.MeasureText(lbl_date_work.Text, ft_work).Width;
+            in_time_width = TextRenderer.MeasureText(lbl_time_work.Text, ft_work).Width;
+            pt_height = TextRenderer.MeasureText(lbl_time_work.Text, ft_work).Height;
             Point point = new Point(this.in_scr_margin_x, this.in_scr_height - (this.in_scr_margin_y + pt_height));
             this.lbl_date.Location = point;
             point = new Point(this.in_scr_width - (this.in_scr_margin_x + in_time_width), this.in_scr_height - (this.in_scr_margin_y + pt_height));
             this.lbl_time.Location = point;
-            point = this.lbl_date.Location;
-            point = new Point(point.X, this.lbl_date.Location.Y);
-            this.lbl_bckcolor.Location = point;
+            this.lbl_bckcolor.Location = this.lbl_date.Location;
             this.lbl_bckcolor.Height = pt_height;
             // The white strip behind both labels spans the full area width and is one text line
             // high.
@@ -331,10 +318,10 @@ namespace JalbeVia
         /// </summary>
         public Size fn_size(Image par_image)
         {
-            this.fl_pic_height = (float)this.in_pic_height;
-            this.fl_pic_width = (float)this.in_pic_width;
-            this.fl_img_height = (float)par_image.Height;
-            this.fl_img_width = (float)par_image.Width;
+            this.fl_pic_height = this.in_pic_height;
+            this.fl_pic_width = this.in_pic_width;
+            this.fl_img_height = par_image.Height;
+            this.fl_img_width = par_image.Width;
             if (this.fl_img_height / this.fl_pic_height > this.fl_img_width / this.fl_pic_width)
             {
                 this.fl_scale = this.fl_pic_height / this.fl_img_height;
