@@ -401,7 +401,6 @@ namespace WelreLix {
 				if (currnode == null) {
 					break;
 				}
-				testnode = new TreeNode();
 				testnode = currnode;
 				currnode.Expand();
 				
